@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class Muere : MonoBehaviour
+{
+    private void OnCollisionEnter2D(Collision2D a)
+    {
+        if (a.gameObject.tag == "Player")
+        {
+        }
+    }
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+}
