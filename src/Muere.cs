@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 public class Muere : MonoBehaviour
 {
@@ -6,6 +7,7 @@ public class Muere : MonoBehaviour
     {
         if (a.gameObject.tag == "Player")
         {
+            SceneManager.LoadScene("Test");
         }
     }
 

@@ -66,6 +66,18 @@ public class GameTests
     }
 
     [Fact]
+    public void PlayerTouchingMuereLoadsTest()
+    {
+        var hazard = new GameObject();
+        hazard.AddComponent<Muere>();
+        SceneManager.loaded = null;
+        hazard.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = new() { tag = "Onda" } });
+        Assert.Null(SceneManager.loaded);
+        hazard.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = new() { tag = "Player" } });
+        Assert.Equal("Test", SceneManager.loaded);
+    }
+
+    [Fact]
     public void VideoOffAfter14Seconds()
     {
         var intro = new GameObject();
