@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class CharacterMovement : MonoBehaviour
 {
-    // Update is called once per frame
     void Update()
     {
         float speed = 5;

@@ -1,5 +1,4 @@
-// A stand-in for the Unity engine, not rebuilt: what src/ calls and what a start needs to play the engine.
-using System;
+// Stand-in for the Unity engine (not rebuilt): only what src/ and the start call.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -10,9 +9,7 @@ namespace UnityEngine
 
     public record struct Color(float r, float g, float b)
     {
-        public static Color green => new(0, 1, 0);
-        public static Color red => new(1, 0, 0);
-        public static Color white => new(1, 1, 1);
+        public static Color green = new(0, 1, 0), red = new(1, 0, 0), white = new(1, 1, 1);
     }
 
     public class Transform
@@ -36,7 +33,6 @@ namespace UnityEngine
             return (T)components.Last();
         }
 
-        // Calls the method on each component that has it; an inactive object gets nothing.
         public void SendMessage(string methodName, object value = null)
         {
             foreach (Component c in components.Where(_ => activeSelf))
@@ -80,19 +76,14 @@ namespace UnityEngine
         public void SetTrigger(string name) => triggers.Add(name);
     }
 
-    public class Collider2D : Component
-    {
-    }
+    public class Collider2D : Component { }
 
     public class Collision2D
     {
         public GameObject gameObject;
     }
 
-    public enum KeyCode
-    {
-        Escape
-    }
+    public enum KeyCode { Escape }
 
     public static class Time
     {
@@ -101,7 +92,7 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message) => Console.WriteLine(message);
+        public static void Log(object message) => System.Console.WriteLine(message);
     }
 
     public static class Input
@@ -111,13 +102,13 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key);
         public static float GetAxis(string axisName) => axes.GetValueOrDefault(axisName);
     }
+}
 
-    namespace SceneManagement
+namespace UnityEngine.SceneManagement
+{
+    public static class SceneManager
     {
-        public static class SceneManager
-        {
-            public static string loaded;
-            public static void LoadScene(string sceneName) => loaded = sceneName;
-        }
+        public static string loaded;
+        public static void LoadScene(string sceneName) => loaded = sceneName;
     }
 }
