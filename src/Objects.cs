@@ -17,7 +17,7 @@ public class Objects : MonoBehaviour
             {
                 materialChange.material.color = Color.green;
 
-                if (gameObject.name == "Hoja" && collision.gameObject.tag == "Player")
+                if (gameObject.name == "Hoja")
                 {
                     
                     materialChange.material.color = Color.white;

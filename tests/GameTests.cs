@@ -23,6 +23,10 @@ public class GameTests : Escena
         Time.deltaTime = 3;
         Send("Update");
         Assert.Equal(Color.white, Colour(bad));
+        good.name = "Hoja";
+        good.AddComponent<Animator>().triggers = triggers;
+        Send("OnTriggerEnter2D", Tagged("OndaPersonaje"), good);
+        Assert.Contains("Ocultarse", triggers);
     }
 
     [Fact]
