@@ -21,15 +21,12 @@ public class Objects : MonoBehaviour
                 {
                     
                     materialChange.material.color = Color.white;
-                    Animator animator;
-                    animator = GetComponent<Animator>();
-                    
-                    animator.SetTrigger("Ocultarse");
+                    GetComponent<Animator>().SetTrigger("Ocultarse");
                     
 
                 }
             }
-            else if (!bueno)
+            else
             {
                 materialChange.material.color = Color.red;
             }
