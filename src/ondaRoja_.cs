@@ -8,7 +8,7 @@ public class ondaRoja_ : MonoBehaviour
     {
         if (collision.gameObject.tag == "Onda")
         {
-            a.gameObject.GetComponent<Animator>().SetTrigger("Termina");
+            a.GetComponent<Animator>().SetTrigger("Termina");
         }
     }
     // Start is called before the first frame update

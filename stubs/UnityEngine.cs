@@ -23,7 +23,6 @@ namespace UnityEngine
         public bool activeSelf = true;
         public Transform transform = new();
         List<Component> components = new();
-        public GameObject gameObject => this;
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
         public void SetActive(bool value) => activeSelf = value;
 
