@@ -6,7 +6,7 @@ public class Objects : MonoBehaviour
     public bool bueno;
     public float tiempo;
     float tiempoR;
-    bool t;
+    bool contando;
 
     void OnTriggerEnter2D(Collider2D collision)
     {
@@ -30,7 +30,7 @@ public class Objects : MonoBehaviour
             {
                 materialChange.material.color = Color.red;
             }
-            t = true;
+            contando = true;
         }
     }
 
@@ -38,14 +38,14 @@ public class Objects : MonoBehaviour
     void Start()
     {
         materialChange = GetComponent<Renderer>();
-        t = false;
+        contando = false;
         tiempoR = tiempo;
     }
 
     // Update is called once per frame
     void Update()
     {
-        if (t)
+        if (contando)
         {
             tiempo -= Time.deltaTime;
             
@@ -54,7 +54,7 @@ public class Objects : MonoBehaviour
         if (tiempo <= 0)
         {
             materialChange.material.color = Color.white;
-            t = false;
+            contando = false;
             tiempo = tiempoR;
         }
         
