@@ -3,9 +3,9 @@ using UnityEngine.SceneManagement;
 
 public class Muere : MonoBehaviour
 {
-    private void OnCollisionEnter2D(Collision2D a)
+    private void OnCollisionEnter2D(Collision2D collision)
     {
-        if (a.gameObject.tag == "Player")
+        if (collision.gameObject.tag == "Player")
         {
             SceneManager.LoadScene("Test");
         }
